@@ -28,7 +28,6 @@ public sealed class WireTests
 
         var apps = RoundTrip(new RegisteredAppsResponse { Apps = [app] });
         Assert.Equal(app, Assert.Single(apps.Apps));
-        Assert.Equal("shop", app.ToString());
     }
 
     [Fact]
@@ -80,6 +79,10 @@ public sealed class WireTests
         };
 
         Assert.Equal("0 apps", new RegisteredAppsResponse().ToString());
+        Assert.Equal("shop", new RegisteredAppResponse
+        {
+            Slug = "shop", DisplayName = "Shop", Status = "active", ConnectionNickname = "main", Revision = 1, UpdatedOn = DateTimeOffset.UnixEpoch,
+        }.ToString());
         Assert.Equal("shop: sdk, domain", new AppReadinessResponse
         {
             Slug = "shop", ConnectionNickname = "main", SdkStructures = "sdk", DomainStructures = "domain", SettingsToFill = ["x"],
